@@ -7,7 +7,22 @@ namespace TorviNix.S1.PDN.Models
     {
         public List<ObjetosNinguno> Obtener()
         {
-            return new List<ObjetosNinguno>();
+            ObjetosNinguno objeto(string nombre, string array, string tipo) => new ObjetosNinguno { Objeto = nombre, Array = array, Tipo = tipo };
+            return new List<ObjetosNinguno>
+            {
+                objeto("bienesInmuebles", "bienInmueble", "situacionPatrimonial"),
+                objeto("vehiculos", "vehiculo", "situacionPatrimonial"),
+                objeto("bienesMuebles", "bienMueble", "situacionPatrimonial"),
+                objeto("inversiones", "inversion", "situacionPatrimonial"),
+                objeto("adeudos", "adeudo", "situacionPatrimonial"),
+                objeto("participacion", "participacion", "interes"),
+                objeto("participacionTomaDecisiones", "participacion", "interes"),
+                objeto("apoyos", "apoyo", "interes"),
+                objeto("representacion", "representacion", "interes"),
+                objeto("clientesPrincipales", "cliente", "interes"),
+                objeto("beneficiosPrivados", "beneficio", "interes"),
+                objeto("fideicomisos", "fideicomiso", "interes")
+            };
         }
     }
 

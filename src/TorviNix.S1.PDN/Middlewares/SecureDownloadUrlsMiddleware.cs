@@ -5,6 +5,20 @@ namespace TorviNix.S1.PDN
 {
     public class SecureDownloadUrlsMiddleware
     {
-        public async Task Invoke(HttpContext context) { }
+        private readonly RequestDelegate _next;
+
+        public SecureDownloadUrlsMiddleware(RequestDelegate next)
+        {
+            _next = next;
+        }
+
+        public async Task Invoke(HttpContext context)
+        {
+            if (context.Request.Query.TryGetValue("access_token", out var token))
+            {
+                context.Request.Headers["Authorization"] = "Bearer " + token;
+            }
+            await _next(context);
+        }
     }
 }
