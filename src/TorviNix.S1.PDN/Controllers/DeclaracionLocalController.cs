@@ -27,7 +27,7 @@ namespace TorviNix.S1.PDN.Controllers
             {
                 results = resultados,
                 pagination = new pagination { PageSize = resultados.Count, Page = 1, Total = resultados.Count, hasNextPage = false }
-            }) { StatusCode = 200 };
+            }) { StatusCode = StatusCodes.Status200OK };
         }
     }
 }
