@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Net;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using MongoDB.Bson;
@@ -11,8 +12,7 @@ namespace TorviNix.S1.PDN.Tests
     {
         static string Token(string scope)
         {
-            var node = Process.Start(new ProcessStartInfo("node", "stubs/token.js " + scope) { RedirectStandardOutput = true, WorkingDirectory = Path.Combine(AppContext.BaseDirectory, "../../../../..") });
-            return node.StandardOutput.ReadToEnd().Trim();
+            return Process.Start(new ProcessStartInfo("node", "stubs/token.js " + scope) { RedirectStandardOutput = true, WorkingDirectory = Path.Combine(AppContext.BaseDirectory, "../../../../..") }).StandardOutput.ReadToEnd().Trim();
         }
 
         [Fact]
@@ -28,10 +28,10 @@ namespace TorviNix.S1.PDN.Tests
             });
             var client = factory.CreateClient();
 
-            Assert.Equal(401, (int)(await client.PostAsync("/local", null)).StatusCode);
-            Assert.Equal(403, (int)(await client.PostAsync("/local?access_token=" + Token("write"), null)).StatusCode);
+            Assert.Equal(HttpStatusCode.Unauthorized, (await client.PostAsync("/local", null)).StatusCode);
+            Assert.Equal(HttpStatusCode.Forbidden, (await client.PostAsync("/local?access_token=" + Token("write"), null)).StatusCode);
             var respuesta = await client.PostAsync("/local?access_token=" + Token("read"), null);
-            Assert.Equal(200, (int)respuesta.StatusCode);
+            Assert.Equal(HttpStatusCode.OK, respuesta.StatusCode);
             Assert.Equal("""{"results":[{"id":"1","metadata":{},"declaracion":{"situacionPatrimonial":{"datosGenerales":{"nombre":"ANA"},"vehiculos":{"vehiculo":[{"titular":[{"clave":"DEC"}],"marca":"A"}]}},"interes":{"apoyos":{"apoyo":[{"tipoRelacion":"DECLARANTE","monto":1}]}}}}],"pagination":{"pageSize":1,"page":1,"totalRows":1,"hasNextPage":false}}""", await respuesta.Content.ReadAsStringAsync());
         }
     }
